@@ -9,7 +9,7 @@ using UnityEngine.UI;
 public static class Program {
 
 	public const float Step = 0.1f;
-	public static string scene;
+	static string scene;
 	public static MonoBehaviour ui;
 	static Toggle sound;
 
@@ -74,26 +74,30 @@ public static class Program {
 		if (level == scene)
 			return true;
 		scene = level;
-		if (level == "Option") {
+		if (level == "Option")
 			ui = new GameObject ().AddComponent<UIOption> ();
-			return Frame ();
-		}
-		if (level != "Menu2" && level != "Shop") {
+		else if (level == "Menu2" || level == "Shop") {
+			GameObject camera = new GameObject ();
+			camera.AddComponent<Camera> ();
+			SoundManager manager = camera.AddComponent<SoundManager> ();
+			manager.music = camera.AddComponent<AudioSource> ();
+			manager.clips = new AudioClip[] { new AudioClip { name = "Click" } };
+			sound = new GameObject ().AddComponent<Toggle> ();
+			ui = level == "Menu2" ? BuildMenu () : BuildShop ();
+		} else {
 			Console.WriteLine (level + " is not in this code; the run ends here.");
 			return false;
 		}
-		GameObject camera = new GameObject ();
-		camera.AddComponent<Camera> ();
-		SoundManager manager = camera.AddComponent<SoundManager> ();
-		manager.music = camera.AddComponent<AudioSource> ();
-		manager.clips = new AudioClip[] { new AudioClip { name = "Click" } };
-		sound = new GameObject ().AddComponent<Toggle> ();
-		if (level == "Menu2") {
-			UIMenu menu = new GameObject ().AddComponent<UIMenu> ();
-			menu.sound = sound;
-			ui = menu;
-			return Frame () && Frame ();
-		}
+		return Frame () && Frame ();
+	}
+
+	static UIMenu BuildMenu () {
+		UIMenu menu = new GameObject ().AddComponent<UIMenu> ();
+		menu.sound = sound;
+		return menu;
+	}
+
+	static UIShop BuildShop () {
 		UIShop shop = new GameObject ().AddComponent<UIShop> ();
 		shop.cars = new GameObject[] { new GameObject (), new GameObject (), new GameObject () };
 		shop.stats = new GameObject[] { new GameObject (), new GameObject (), new GameObject () };
@@ -108,8 +112,7 @@ public static class Program {
 		shop.buy.AddComponent<Image> ();
 		shop.btn_buy = shop.buy.AddComponent<Button> ();
 		shop.my_money = new GameObject ().AddComponent<Text> ();
-		ui = shop;
-		return Frame () && Frame ();
+		return shop;
 	}
 
 	// One line of what the shop shows.

@@ -94,7 +94,7 @@ namespace UnityEngine {
 		// Calls the method of that name on each component, with the value where it takes one.
 		public void SendMessage (string methodName, object value = null) {
 			bool received = false;
-			foreach (Component component in components.ToList ()) {
+			foreach (Component component in components) {
 				MethodInfo method = component.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				if (method == null)
 					continue;
