@@ -19,6 +19,11 @@ namespace UnityEngine {
 		public void SendMessage (string methodName, object value = null) {
 			gameObject.SendMessage (methodName, value);
 		}
+
+		// The method of that name, private or public, as the engine and SendMessage call it.
+		internal MethodInfo Method (string methodName) {
+			return GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+		}
 	}
 
 	public class Behaviour : Component {
@@ -42,7 +47,7 @@ namespace UnityEngine {
 		}
 
 		internal void Call (string methodName) {
-			GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke (this, null);
+			Method (methodName)?.Invoke (this, null);
 		}
 	}
 
@@ -95,7 +100,7 @@ namespace UnityEngine {
 		public void SendMessage (string methodName, object value = null) {
 			bool received = false;
 			foreach (Component component in components) {
-				MethodInfo method = component.GetType ().GetMethod (methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+				MethodInfo method = component.Method (methodName);
 				if (method == null)
 					continue;
 				method.Invoke (component, method.GetParameters ().Length == 1 ? new[] { value } : null);
@@ -108,7 +113,7 @@ namespace UnityEngine {
 
 	// The engine's own part: the frame loop and its time, which the Unity player runs.
 	public static class Engine {
-		public static float time;
+		internal static float time;
 
 		// One frame: Start once on each new behaviour, then Update, then the coroutines that are due.
 		public static void Frame (float seconds, KeyCode key = KeyCode.None) {
