@@ -1,5 +1,5 @@
-// One test a job (J1 to J9 in shared/PROJECT.md), through the example's scenes, then the rules they
-// rest on. The stand-ins' state is static, so this is the one test class and each test clears it.
+// One test a job, through the example's scenes, then the rules they rest on.
+// The stand-ins' state is static, so this is the one test class and each test clears it.
 using System;
 using System.IO;
 using System.Linq;
